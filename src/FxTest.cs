@@ -3,6 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Clicking any child of this object in the Scene view selects this object instead.
 /// </summary>
+[SelectionBase]
 public class FxTest : MonoBehaviour {
 	
 

@@ -35,12 +35,12 @@ public class ProgressManager : MonoBehaviour
 		}
 
 		// The checks run in ascending order so the highest rating met overrides the others; the
-		// two-star test is strict and the three-star test is inclusive.
+		// two-star and three-star tests are inclusive.
 		int hs = PlayerPrefs.GetInt("level" + thisLevel.ToString() + "hiscore");
 		if (hs > 0) { starRating.texture = stars[1]; }
-		// levels is zero-based, so thisLevel must be at least 1.
-		if (hs > levelManager.levels[thisLevel-1].twostar) { starRating.texture = stars[2]; }
-		if (hs >= levelManager.levels[thisLevel-1].threestar) { starRating.texture = stars[3]; }
+		// levels[0] is a placeholder, so the list index equals the level number.
+		if (hs >= levelManager.levels[thisLevel].twostar) { starRating.texture = stars[2]; }
+		if (hs >= levelManager.levels[thisLevel].threestar) { starRating.texture = stars[3]; }
 
 
 		if (mainButton == 1)
