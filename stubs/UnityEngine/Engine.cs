@@ -256,8 +256,8 @@ namespace UnityEngine
 			if (Time.deltaTime > 0)
 			{
 				Each("FixedUpdate", 2);
-				foreach (GameObject o in objects.Where(o => o.activeSelf && o.GetComponent<Rigidbody>() != null))
-					o.transform.position = o.transform.position + o.GetComponent<Rigidbody>().velocity * Time.deltaTime;
+				foreach (Rigidbody body in objects.Where(o => o.activeSelf).Select(o => o.GetComponent<Rigidbody>()).Where(b => b != null))
+					body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
 			}
 			Each("Update", 2);
 			foreach (Routine routine in routines.ToArray())
