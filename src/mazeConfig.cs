@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// With Read_Maze set, converts a 24 by 24 block grid into codes: 1 at y of -0.4, 2 above 2, 0 at
-/// 0.5.
+/// With Read_Maze set, converts a 24 by 24 block grid into codes by height above the maze: 1 at -0.4,
+/// 2 above 2, 0 at 0.5.
 /// </summary>
 public class mazeConfig : MonoBehaviour {
 
@@ -21,17 +21,17 @@ public class mazeConfig : MonoBehaviour {
 			{
 				for (n = 0; n < 24; n ++)
 				{
-					// Exact float comparisons; a block at any other height adds no entry and
-					// shifts the rest of the row, which mazeLoader then reads by index.
-					if (GetComponent<mazeIntegerize>().objList[i].objList[n].transform.position.y == -.4f)
+					// Heights are read above the maze's own, with room for float rounding.
+					float y = GetComponent<mazeIntegerize>().objList[i].objList[n].transform.position.y - transform.position.y;
+					if (Mathf.Abs(y + .4f) < .01f)
 					{
 						mazePosList[i].intList.Add (1);
 					}
-					if (GetComponent<mazeIntegerize>().objList[i].objList[n].transform.position.y > 2)
+					if (y > 2)
 					{
 						mazePosList[i].intList.Add (2);
 					}
-					if (GetComponent<mazeIntegerize>().objList[i].objList[n].transform.position.y == .5f)
+					if (Mathf.Abs(y - .5f) < .01f)
 					{
 						mazePosList[i].intList.Add (0);
 					}

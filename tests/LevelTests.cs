@@ -47,27 +47,32 @@ public class LevelTests
 	[Fact]
 	public void MazeReadingTurnsHeightsIntoCodes()
 	{
-		Host.Reset();
-		GameObject maze = new GameObject("Maze");
-		mazeIntegerize grid = maze.AddComponent<mazeIntegerize>();
-		mazeConfig config = maze.AddComponent<mazeConfig>();
-		config.Read_Maze = true;
-		float[] heights = { -0.4f, 0.5f, 3f };
-		for (int i = 0; i < 24; i++)
+		// A maze at the ground, and one raised so its block heights carry float rounding.
+		foreach (float floor in new[] { 0f, 10.1f })
 		{
-			grid.objList.Add(new mazeList());
-			config.mazePosList.Add(new mazeIntList());
-			for (int n = 0; n < 24; n++)
+			Host.Reset();
+			GameObject maze = new GameObject("Maze");
+			maze.transform.position = new Vector3(0, floor, 0);
+			mazeIntegerize grid = maze.AddComponent<mazeIntegerize>();
+			mazeConfig config = maze.AddComponent<mazeConfig>();
+			config.Read_Maze = true;
+			float[] heights = { -0.4f, 0.5f, 3f };
+			for (int i = 0; i < 24; i++)
 			{
-				GameObject block = new GameObject("Block");
-				block.transform.position = new Vector3(n, heights[(i + n) % 3], i);
-				grid.objList[i].objList.Add(block);
+				grid.objList.Add(new mazeList());
+				config.mazePosList.Add(new mazeIntList());
+				for (int n = 0; n < 24; n++)
+				{
+					GameObject block = new GameObject("Block");
+					block.transform.position = new Vector3(n, floor + heights[(i + n) % 3], i);
+					grid.objList[i].objList.Add(block);
+				}
 			}
+			Engine.Step(0.02f);
+			int[] codes = { 1, 0, 2 };
+			for (int i = 0; i < 24; i++)
+				Assert.Equal(Enumerable.Range(0, 24).Select(n => codes[(i + n) % 3]), config.mazePosList[i].intList);
 		}
-		Engine.Step(0.02f);
-		int[] codes = { 1, 0, 2 };
-		for (int i = 0; i < 24; i++)
-			Assert.Equal(Enumerable.Range(0, 24).Select(n => codes[(i + n) % 3]), config.mazePosList[i].intList);
 	}
 
 	[Fact]

@@ -104,6 +104,14 @@ namespace UnityEngine
 		public static float deltaTime;
 	}
 
+	public static class Mathf
+	{
+		public static float Abs(float f)
+		{
+			return f < 0 ? -f : f;
+		}
+	}
+
 	public static class Screen
 	{
 		public static int sleepTimeout;
