@@ -3,10 +3,6 @@ using UnityEngine;
 [SelectionBase]
 public class blockMatGrabber : MonoBehaviour
 {
-	public blockMatGrabber()
-	{
-	}
-
 	void Start()
 	{
 		// Needs a MeshRenderer on this object; the material comes from the current theme.

@@ -8,9 +8,6 @@ using System.Collections.Generic;
 public class boostList
 {
 	public List<GameObject> objList = new List<GameObject>();
-	public boostList()
-	{
-	}
 
 	
 
