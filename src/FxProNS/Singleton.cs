@@ -13,7 +13,7 @@ namespace FxProNS
             {
                 if (instance == default(T))
                     instance = new T();
-                return Singleton<T>.instance;
+                return instance;
             }
         }
     }
