@@ -48,9 +48,9 @@ public class ProgressManager : MonoBehaviour
 			selfText.font = gameManager.gameAssets[gameManager.gnum].mainButtonFont;
 			selfText.text = gameManager.gameAssets[gameManager.gnum].levelName + " " + thisLevel.ToString();
 
-			ColorBlock ccc = selfButton.colors;
+			ColorBlock cb = selfButton.colors;
 			tempColor = gameManager.gameAssets[gameManager.gnum].mainButtonColor;
-			ccc.normalColor = tempColor;
+			cb.normalColor = tempColor;
 			// Darker, half-transparent disabled colour and lighter highlight: base (0.5,0.5,0.5,1)
 			// gives disabled (0.2,0.2,0.2,0.5) and highlight (0.9,0.9,0.9,1).
 			float r = tempColor.r - 0.3f;
@@ -58,14 +58,14 @@ public class ProgressManager : MonoBehaviour
 			float b = tempColor.b - 0.3f;
 			float a = tempColor.a - 0.5f;
 
-			ccc.disabledColor = new Color(r, g, b, a);
+			cb.disabledColor = new Color(r, g, b, a);
 			r = r + 0.7f;
 			g = g + 0.7f;
 			b = b + 0.7f;
 			a = 1.0f;
-			ccc.highlightedColor = new Color(r, g, b, a);
+			cb.highlightedColor = new Color(r, g, b, a);
 
-			selfButton.colors = ccc;
+			selfButton.colors = cb;
 		}
 
 		// If several flags are 1, the last matching font assignment wins.
